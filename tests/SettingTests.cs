@@ -34,8 +34,8 @@ public class SettingTests
         Assert.True(Get<CheckBox>("IsSaveOnlyHasPhone").Checked);
         var t = CT.Current;
         Assert.Equal(t.Options, form.Text);
-        Assert.Equal(new[] { t.Filters, t.Login, t.NextPage, t.Seconds, t.FilterBlockedUrls, t.ResetDefault, t.IsSaveOnlyHasPhone },
-            new[] { "TabFilters", "LblLogin", "LblIntervalNextPage", "LblSecond3", "LblFilterUrls", "BtnReset", "IsSaveOnlyHasPhone" }.Select(Text));
+        Assert.Equal(new[] { t.Filters, t.Login, t.GetList, t.NextPage, t.Seconds, t.FilterBlockedUrls, t.ResetDefault, t.IsSaveOnlyHasPhone },
+            new[] { "TabFilters", "LblLogin", "LblIntervalList", "LblIntervalNextPage", "LblSecond3", "LblFilterUrls", "BtnReset", "IsSaveOnlyHasPhone" }.Select(Text));
         Assert.Contains(form, App.TranslateForms);
     }
 
