@@ -53,7 +53,7 @@ namespace Obsalin
             ClientSize = new Size(540, 400);
             PhoneFormat.Items.AddRange(new object[] { "(xxx) xxx-xxxx", "xxx-xxx-xxxx" });
 
-            Load += FrmInstagramSetting_Load;
+            Load += FrmLocantoComSvSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
