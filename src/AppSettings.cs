@@ -174,8 +174,8 @@ namespace Obsalin
 		{
 			Username = "";
 			Password = "";
-			PhoneFormat = global::Module1.SERT("(xxx) xxx-xxxx", 1215005651);
-			FilterPhoneInitial = global::Module1.SERT("褷", 192776450);
+			PhoneFormat = Module1.SERT("(xxx) xxx-xxxx", 1215005651);
+			FilterPhoneInitial = Module1.SERT("褷", 192776450);
 			IsSaveOnlyHasPhone = false;
 			IntervalListMin = 1;
 			IntervalListMax = 5;
@@ -183,7 +183,7 @@ namespace Obsalin
 			IntervalNextPageMax = 5;
 			IntervalDetailMin = 1;
 			IntervalDetailMax = 5;
-			FilterUrls = global::Module1.SERT("", 1281768504);
+			FilterUrls = Module1.SERT("", 1281768504);
 		}
 	}
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Sunny.UI;
-using Obsalin;
 
 namespace Obsalin
 {
