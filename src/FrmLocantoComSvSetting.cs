@@ -74,8 +74,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            var cfg = new AppSettings();
-            SetCfg(cfg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -143,7 +142,7 @@ namespace Obsalin
                     if (!String.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
                         var array = FilterPhoneInitial.Text.Split(Module1.SERT("㿒", 1929723881), StringSplitOptions.None);
-                        List<string> list = new List<string>() { };
+                        var list = new List<string>();
                         foreach (var cPhone in array)
                             list.Add(sFormat + cPhone + Module1.SERT("岑岑", 1928420585));
                         text = string.Join(Module1.SERT("難頋", 1601764075), list);
