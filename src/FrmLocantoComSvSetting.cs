@@ -141,11 +141,11 @@ namespace Obsalin
                     var sFormat = PhoneFormat.Text.GetBetween(Module1.SERT("뉺", 2096607826), Module1.SERT("采", 738562542));
                     if (!String.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var array = FilterPhoneInitial.Text.Split(Module1.SERT("㿒", 1929723881), StringSplitOptions.None);
-                        var list = new List<string>();
-                        foreach (var cPhone in array)
-                            list.Add(sFormat + cPhone + Module1.SERT("岑岑", 1928420585));
-                        text = string.Join(Module1.SERT("難頋", 1601764075), list);
+                        var initials = FilterPhoneInitial.Text.Split(Module1.SERT("㿒", 1929723881), StringSplitOptions.None);
+                        var prefixes = new List<string>();
+                        foreach (var cPhone in initials)
+                            prefixes.Add(sFormat + cPhone + Module1.SERT("岑岑", 1928420585));
+                        text = string.Join(Module1.SERT("難頋", 1601764075), prefixes);
                     }
                 }
             }
